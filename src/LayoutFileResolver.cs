@@ -5,10 +5,7 @@ using Sitecore.Configuration;
 using Sitecore.Data;
 using Sitecore.Diagnostics;
 using Sitecore.Pipelines.HttpRequest;
-using Sitecore.Reflection;
-using Sitecore.Sites;
 using Sitecore.Web;
-using Sitecore.Web.UI.Pages;
 namespace Sitecore.Support.Pipelines.HttpRequest
 {
 	/// <summary>

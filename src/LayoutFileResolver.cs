@@ -17,7 +17,6 @@ namespace Sitecore.Support.Pipelines.HttpRequest
 		public override void Process(HttpRequestArgs args)
 		{
 			Assert.ArgumentNotNull(args, "args");
-			string text;
 			// Paths under /sitecore/shell/ are never checked, so administration requests pass
 			// through untouched.
 			if (Context.Page.FilePath != null && !Context.Page.FilePath.StartsWith("/sitecore/shell/"))
@@ -35,11 +34,11 @@ namespace Sitecore.Support.Pipelines.HttpRequest
 					{
 						Log.Error("The file" + Context.Page.FilePath + " doesn't exist", this);
 					}
-					text = Settings.LayoutNotFoundUrl;
+					string url = Settings.LayoutNotFoundUrl;
 					// An empty setting means no redirect, only a trace warning.
-					if (text.Length > 0)
+					if (url.Length > 0)
 					{
-						WebUtil.Redirect(text);
+						WebUtil.Redirect(url);
 					}
 					else
 					{
